@@ -93,7 +93,7 @@ public class GameState : MonoBehaviour {
 
 		// Each 5 pickups counted in LifeCounter grant one life. Subtracting, rather than zeroing,
 		// keeps any surplus.
-		if (LifeCounter == LifeUp)         {
+		if (LifeCounter >= LifeUp)         {
 			ExtraLives++;
 			LifeCounter-=LifeUp;
 		}

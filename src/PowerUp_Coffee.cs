@@ -63,7 +63,6 @@ public class PowerUp_Coffee : MonoBehaviour {
 		//RESET!
 		//If the timer is zero, but this instance still reacives
 		if (gameState.CoffeeTimer <= 0 && gameState.cfid == gameObject.GetInstanceID()){
-			playerMovement.speed =playerMovement.basespeed;
 			gameState.CoffeeCheck = false;
 			gameObject.SetActive(false);
 		}

@@ -62,7 +62,6 @@ public class PowerUp_PB : MonoBehaviour {
 		//RESET!
 		//If the timer is zero, but this instance still reacives
 		if (gameState.PBTimer <= 0 && gameState.pbid == gameObject.GetInstanceID()){
-			playerMovement.speed =playerMovement.basespeed;
 			gameState.PBCheck = false;
 			gameObject.SetActive(false);
 		}
