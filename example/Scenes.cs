@@ -69,7 +69,9 @@ public static class Scenes {
 	// Level 1 falls from y 0 to the finish at y -60. The bird is made first, so the level's
 	// GameState holds it still after PlayerMovement's Start has set its speed.
 	static void Level () {
-		GameObject bird = Put ("AstroBird", "Player", 0, 0);
+		GameObject bird = new GameObject ("AstroBird");
+		bird.tag = "Player";
+		bird.AddComponent<Collider2D> ();
 		bird.AddComponent<PlayerMovement> ();
 		bird.AddComponent<AstroController> ();
 		bird.AddComponent<Animator> ();
@@ -78,7 +80,6 @@ public static class Scenes {
 		Child (bird, "WinParticles").AddComponent<AstroWinParticles> ();
 		Child (bird, "CoffeeTrail").AddComponent<PowerUpCoffeeParticles> ();
 		Child (bird, "PBTrail").AddComponent<PowerUpPBParticles> ();
-		reachable.Remove (bird);
 
 		Put ("FinishColliderAstro", "Finish", 0, -60).AddComponent<AltitudeMeter_Getpos> ();
 		GameObject hudObject = new GameObject ("HUD");

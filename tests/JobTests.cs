@@ -215,6 +215,8 @@ public class JobTests : Host {
 		Assert.False (Drawn ("WinScreen"));
 		Seconds (2.75f);
 		Assert.True (Drawn ("WinScreen") && Drawn ("Star"));
+		Frames (5);
+		Assert.Single (output.ToString ().Split ('\n'), "banner shown");
 		Click ("NextLevel");
 		Assert.Equal ("AstroBird_Level002", Scenes.order[Application.loadedLevel]);
 	}
