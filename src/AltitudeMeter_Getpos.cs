@@ -6,7 +6,7 @@ public class AltitudeMeter_Getpos : MonoBehaviour {
 	public float ypos;
 	
 	//Use this for initialization
-	void Start () {
+	void Awake () {
 		// Read once at start; later moves of the finish object are not picked up.
 		ypos = gameObject.transform.position.y;
 	}

@@ -12,7 +12,7 @@ public class AstroController : MonoBehaviour {
 
 
 	// Use this for initialization
-	void Start () {
+	void Awake () {
 	
 		animator = GetComponent<Animator>();
 		ypos = gameObject.transform.position.y;

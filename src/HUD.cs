@@ -32,7 +32,7 @@ public class HUD : MonoBehaviour
 	
 	public float ypos;
 	
-	void Start()
+	void Awake()
 	{
 		//adjusts height according to the y pos of this
 		ypos = gameObject.transform.position.y;

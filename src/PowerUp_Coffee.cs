@@ -63,6 +63,7 @@ public class PowerUp_Coffee : MonoBehaviour {
 		//RESET!
 		//If the timer is zero, but this instance still reacives
 		if (gameState.CoffeeTimer <= 0 && gameState.cfid == gameObject.GetInstanceID()){
+			if (gameState.PBTimer <= 0) playerMovement.speed =playerMovement.basespeed; //Peanut butter's speed stands while it runs
 			gameState.CoffeeCheck = false;
 			gameObject.SetActive(false);
 		}

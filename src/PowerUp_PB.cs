@@ -62,6 +62,7 @@ public class PowerUp_PB : MonoBehaviour {
 		//RESET!
 		//If the timer is zero, but this instance still reacives
 		if (gameState.PBTimer <= 0 && gameState.pbid == gameObject.GetInstanceID()){
+			if (gameState.CoffeeTimer <= 0) playerMovement.speed =playerMovement.basespeed; //Coffee's speed stands while it runs
 			gameState.PBCheck = false;
 			gameObject.SetActive(false);
 		}

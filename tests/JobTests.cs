@@ -181,6 +181,12 @@ public class JobTests : Host {
 		Assert.Equal (0.5f, AltitudeMeter.astroprogress, 4);
 		Seconds (0.2f);
 		Assert.True (AltitudeMeter.astroprogress > 0.6f);
+		// A meter started before the finish still reads the finish's height
+		GameObject.Find ("FinishColliderAstro").SetActive (false);
+		AltitudeMeter meter = new GameObject ("Meter").AddComponent<AltitudeMeter> ();
+		Scenes.Put ("FinishColliderAstro", "Finish", 0, -90).AddComponent<AltitudeMeter_Getpos> ();
+		Frames (1);
+		Assert.Equal (100f, meter.levellength);
 	}
 
 	[Fact]

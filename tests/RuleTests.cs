@@ -152,6 +152,16 @@ public class RuleTests : Host {
 		Seconds (7);
 		Assert.Equal (player.basespeed, player.speed);
 		Assert.False (state.PBCheck);
+		butter = Scenes.Pickup ("PowerUp_PB", 5, 0);
+		butter.AddComponent<PowerUp_PB> ();
+		GameObject coffee = Scenes.Pickup ("PowerUp_Coffee", 5, 0);
+		coffee.AddComponent<PowerUp_Coffee> ();
+		Frames (1);
+		Scenes.Touch (butter);
+		Frames (1);
+		Scenes.Touch (coffee);
+		Frames (10);
+		Assert.Equal (player.fastspeed, player.speed);
 	}
 
 	[Fact]
